@@ -546,15 +546,15 @@ namespace newspaperDotNet
 
         public void createIndex()
         {
-            FileSystem.FileOpen(1, Application.StartupPath + @"\", OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
+            FileSystem.FileOpen(1, Application.StartupPath + @"\index.index", OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
             FileSystem.FileOpen(2, Application.StartupPath + @"\indexNumber.index", OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
             int Counter;
             int NumberToAdd = ListBox1.Items.Count;
             for (Counter = 1; Counter <= NumberToAdd; Counter++)
             {
-                Array arrays = null;
+                Array arrays = new object[NumberToAdd + 1];
                 ListBox1.Items.CopyTo((object[])arrays, 1);
-                FileSystem.Write(1, arrays);
+                FileSystem.Write(1, ((FileInfo)arrays.GetValue(Counter)).Name);
             }
             FileSystem.Write(2, NumberToAdd);
             FileSystem.FileClose(1, 2);
