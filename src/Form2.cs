@@ -14,7 +14,7 @@ namespace newspaperDotNet
         private System.Windows.Forms.TextBox _TextBox1;
         private System.Windows.Forms.Label _Label2;
         private System.Windows.Forms.Label _Label1;
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
 
         void InitializeComponent()
         {

@@ -7,7 +7,7 @@ namespace newspaperDotNet
     {
         private System.Windows.Forms.Button _Button1;
         private System.Windows.Forms.Label _Label1;
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
 
         void InitializeComponent()
         {
