@@ -570,6 +570,10 @@ namespace newspaperDotNet
             string Address = null;
             FileInfo SelectedFile;
             SelectedFile = (FileInfo)ListBox1.SelectedItem;
+            if (SelectedFile == null)
+            {
+                return;
+            }
             string FileName = SelectedFile.Name.ToString();
             FileSystem.FileOpen(1, Application.StartupPath + @"\" + FileName, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
             FileSystem.Input(1, ref Address);

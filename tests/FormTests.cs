@@ -38,10 +38,15 @@ namespace newspaperDotNet.Tests
             return form.ListBox1.Items.Cast<FileInfo>().Select(f => f.Name).ToArray();
         }
 
-        // What a user's double-click on the subscriber raises.
         static void DoubleClickSubscriber(Form1 form, string name)
         {
             form.ListBox1.SelectedItem = form.ListBox1.Items.Cast<FileInfo>().Single(f => f.Name == name + ".newspaper");
+            DoubleClickList(form);
+        }
+
+        // What a user's double-click on the list raises.
+        static void DoubleClickList(Form1 form)
+        {
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.ListBox1, new object[] { EventArgs.Empty });
         }
 
@@ -71,6 +76,10 @@ namespace newspaperDotNet.Tests
             Form1 form = ShowForm1();
             try
             {
+                form.ListBox1.SelectedIndex = -1;
+                DoubleClickList(form);
+                Assert.Equal("TextBox1", form.TextBox1.Text);
+
                 DoubleClickSubscriber(form, "TestAlice");
                 Assert.Equal("TestAlice", form.TextBox1.Text);
                 Assert.Equal("12 Main St", form.TextBox2.Text);
