@@ -576,10 +576,16 @@ namespace newspaperDotNet
             }
             string FileName = SelectedFile.Name.ToString();
             FileSystem.FileOpen(1, Application.StartupPath + @"\" + FileName, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
-            FileSystem.Input(1, ref Address);
             string Billing = null;
-            FileSystem.Input(1, ref Billing);
-            FileSystem.FileClose(1);
+            try
+            {
+                FileSystem.Input(1, ref Address);
+                FileSystem.Input(1, ref Billing);
+            }
+            finally
+            {
+                FileSystem.FileClose(1);
+            }
             string Name;
             Name = Path.GetFileNameWithoutExtension(FileName);
             TextBox1.Text = Name;
