@@ -548,13 +548,12 @@ namespace newspaperDotNet
         {
             FileSystem.FileOpen(1, Application.StartupPath + @"\index.index", OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
             FileSystem.FileOpen(2, Application.StartupPath + @"\indexNumber.index", OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
-            int Counter;
             int NumberToAdd = ListBox1.Items.Count;
-            for (Counter = 1; Counter <= NumberToAdd; Counter++)
+            for (int Counter = 1; Counter <= NumberToAdd; Counter++)
             {
-                Array arrays = new object[NumberToAdd + 1];
-                ListBox1.Items.CopyTo((object[])arrays, 1);
-                FileSystem.Write(1, ((FileInfo)arrays.GetValue(Counter)).Name);
+                object[] ListItems = new object[NumberToAdd + 1];
+                ListBox1.Items.CopyTo(ListItems, 1);
+                FileSystem.Write(1, ((FileInfo)ListItems[Counter]).Name);
             }
             FileSystem.Write(2, NumberToAdd);
             FileSystem.FileClose(1, 2);
