@@ -567,13 +567,12 @@ namespace newspaperDotNet
         void ListBox1_DoubleClick(object sender, System.EventArgs e)
         {
             string Address = null;
-            FileInfo SelectedFile;
-            SelectedFile = (FileInfo)ListBox1.SelectedItem;
+            FileInfo SelectedFile = (FileInfo)ListBox1.SelectedItem;
             if (SelectedFile == null)
             {
                 return;
             }
-            string FileName = SelectedFile.Name.ToString();
+            string FileName = SelectedFile.Name;
             FileSystem.FileOpen(1, Application.StartupPath + @"\" + FileName, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
             string Billing = null;
             try
@@ -585,9 +584,7 @@ namespace newspaperDotNet
             {
                 FileSystem.FileClose(1);
             }
-            string Name;
-            Name = Path.GetFileNameWithoutExtension(FileName);
-            TextBox1.Text = Name;
+            TextBox1.Text = Path.GetFileNameWithoutExtension(FileName);
             TextBox2.Text = Address;
             switch (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(Billing, "normal", false))
             {
