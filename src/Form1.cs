@@ -586,20 +586,16 @@ namespace newspaperDotNet
             }
             TextBox1.Text = Path.GetFileNameWithoutExtension(FileName);
             TextBox2.Text = Address;
-            switch (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(Billing, "normal", false))
+            switch (Billing)
             {
-                case 0:
+                case "normal":
                     RadioButton1.Checked = true;
                     break;
+                case "gold":
+                    RadioButton2.Checked = true;
+                    break;
                 default:
-                    if (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(Billing, "gold", false) == 0)
-                    {
-                        RadioButton2.Checked = true;
-                    }
-                    else
-                    {
-                        RadioButton3.Checked = true;
-                    }
+                    RadioButton3.Checked = true;
                     break;
             }
         }
