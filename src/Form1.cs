@@ -525,7 +525,6 @@ namespace newspaperDotNet
         void MenuItem3_Click(object sender, EventArgs e)
         {
             Form2 Form2 = new Form2();
-            Form2 = new Form2();
             Form2.Show();
         }
 
@@ -608,7 +607,6 @@ namespace newspaperDotNet
         void MenuItem18_Click(object sender, System.EventArgs e)
         {
             Form3 Form3 = new Form3();
-            Form3 = new Form3();
             Form3.Show();
         }
 
